@@ -102,36 +102,6 @@ namespace MELNEMEX.OrderWater.DAL
         }
 
         /// <summary>
-        /// Returns every distinct non-empty value of one column of this table, sorted; an empty
-        /// table gives an empty list.
-        /// </summary>
-        private List<string> GetFieldList(string fieldName)
-        {
-            // The column name is spliced into the SQL text, so fieldName must be one of the fixed
-            // column names below and never user input.
-            string sqlCmd = string.Format(@"Select distinct {0} From {1} order by {0}", fieldName, tableName);
-            List<string> lst = new List<string>();
-            Database database = DatabaseFactory.CreateDatabase();
-            System.Data.Common.DbCommand dbCommand = database.GetSqlStringCommand(sqlCmd);
-            string str = string.Empty;
-            using (IDataReader dataReader = database.ExecuteReader(dbCommand))
-            {
-                while (dataReader.Read())
-                {
-                    // Null values become empty strings through ToString and are dropped, so the
-                    // list holds only non-empty distinct values in the order the database sorts
-                    // them.
-                    str = dataReader[fieldName].ToString();
-                    if (!string.IsNullOrEmpty(str))
-                    {
-                        lst.Add(str);
-                    }
-                }
-            }
-            return lst;
-        }
-
-        /// <summary>
         /// 获取所有的主治医生姓名
         /// </summary>
         /// <returns></returns>
