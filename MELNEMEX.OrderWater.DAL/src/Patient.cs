@@ -84,10 +84,9 @@ namespace MELNEMEX.OrderWater.DAL
         /// 业务实体对象转变成Hashtable对象
         /// 需要通过扩展方法重载
         /// </summary>
-        /// <param name="obj">PatientInfo.</param>
-        protected override Hashtable GetHashByEntity(PatientInfo obj)
+        /// <param name="info">PatientInfo.</param>
+        protected override Hashtable GetHashByEntity(PatientInfo info)
         {
-            PatientInfo info = obj;
             Hashtable param = new Hashtable();
             param.Add("床号", info.床号);
             param.Add("留标本", info.留标本);

@@ -118,10 +118,9 @@ namespace MELNEMEX.OrderWater.DAL
         /// 业务实体对象转变成Hashtable对象
         /// 需要通过扩展方法重载
         /// </summary>
-        /// <param name="obj">PatientCaseInfo.</param>
-        protected override Hashtable GetHashByEntity(PatientCaseInfo obj)
+        /// <param name="info">PatientCaseInfo.</param>
+        protected override Hashtable GetHashByEntity(PatientCaseInfo info)
         {
-            PatientCaseInfo info = obj;
             // ID is left out so the base class can treat it as the key rather than a value to
             // write.
             Hashtable param = new Hashtable();

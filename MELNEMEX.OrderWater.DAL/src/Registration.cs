@@ -69,10 +69,9 @@ namespace MELNEMEX.OrderWater.DAL
         /// 业务实体对象转变成Hashtable对象
         /// 需要通过扩展方法重载
         /// </summary>
-        /// <param name="obj">RegistrationInfo.</param>
-        protected override Hashtable GetHashByEntity(RegistrationInfo obj)
+        /// <param name="info">RegistrationInfo.</param>
+        protected override Hashtable GetHashByEntity(RegistrationInfo info)
         {
-            RegistrationInfo info = obj;
             // Keys are column names used to build insert and update statements, so ID is left out
             // because it is the key column given to the base class.
             Hashtable param = new Hashtable();
